@@ -220,7 +220,8 @@ namespace YouTubeSchedule
             this.inputFolderToolStripMenuItem.Name = "inputFolderToolStripMenuItem";
             this.inputFolderToolStripMenuItem.Size = new System.Drawing.Size(212, 23);
             this.inputFolderToolStripMenuItem.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.inputFolderToolStripMenuItem_KeyPress);
-            this.inputFolderToolStripMenuItem.DoubleClick += new System.EventHandler(this.inputFolderToolStripMenuItem_DoubleClick);
+            this.inputFolderToolStripMenuItem.KeyUp += new System.Windows.Forms.KeyEventHandler(this.menuTextBox_KeyUp);
+            this.inputFolderToolStripMenuItem.TextBox.DoubleClick += new System.EventHandler(this.inputFolderToolStripMenuItem_DoubleClick);
             // 
             // outputFolderLabelToolStripMenuItem
             // 
@@ -236,7 +237,8 @@ namespace YouTubeSchedule
             this.outputFolderToolStripMenuItem.Name = "outputFolderToolStripMenuItem";
             this.outputFolderToolStripMenuItem.Size = new System.Drawing.Size(212, 23);
             this.outputFolderToolStripMenuItem.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.outputFolderToolStripMenuItem_KeyPress);
-            this.outputFolderToolStripMenuItem.DoubleClick += new System.EventHandler(this.outputFolderToolStripMenuItem_DoubleClick);
+            this.outputFolderToolStripMenuItem.KeyUp += new System.Windows.Forms.KeyEventHandler(this.menuTextBox_KeyUp);
+            this.outputFolderToolStripMenuItem.TextBox.DoubleClick += new System.EventHandler(this.outputFolderToolStripMenuItem_DoubleClick);
             // 
             // numberingToolStripMenuItem
             // 
@@ -261,6 +263,7 @@ namespace YouTubeSchedule
             this.numberFormatToolStripMenuItem.Name = "numberFormatToolStripMenuItem";
             this.numberFormatToolStripMenuItem.Size = new System.Drawing.Size(159, 23);
             this.numberFormatToolStripMenuItem.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numberFormatToolStripMenuItem_KeyPress);
+            this.numberFormatToolStripMenuItem.KeyUp += new System.Windows.Forms.KeyEventHandler(this.menuTextBox_KeyUp);
             this.numberFormatToolStripMenuItem.TextChanged += new System.EventHandler(this.numberFormatToolStripMenuItem_TextChanged);
             // 
             // startFromLabelToolStripMenuItem
@@ -277,6 +280,7 @@ namespace YouTubeSchedule
             this.startFromToolStripMenuItem.Name = "startFromToolStripMenuItem";
             this.startFromToolStripMenuItem.Size = new System.Drawing.Size(159, 23);
             this.startFromToolStripMenuItem.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.startFromToolStripMenuItem_KeyPress);
+            this.startFromToolStripMenuItem.KeyUp += new System.Windows.Forms.KeyEventHandler(this.menuTextBox_KeyUp);
             this.startFromToolStripMenuItem.TextChanged += new System.EventHandler(this.startFromToolStripMenuItem_TextChanged);
             // 
             // advancedToolStripMenuItem

@@ -203,9 +203,9 @@ namespace YouTubeSchedule
             {
                 inputFolderToolStripMenuItem.Text = folderBrowserDialog.SelectedPath;
                 inputFolderToolStripMenuItem.SelectionStart = inputFolderToolStripMenuItem.TextLength;
-                // Sending Enter runs the KeyPress handler, which checks the folder and saves it
-                // just as if the user had pressed Enter.
-                SendKeys.Send("{ENTER}");
+                // The KeyPress handler is run with Enter, so it checks the folder and saves it
+                // just as if the user had pressed Enter (a sent key does not reach the box under Mono).
+                inputFolderToolStripMenuItem_KeyPress(sender, new KeyPressEventArgs('\r'));
             }
         }
         private void inputFolderToolStripMenuItem_KeyPress(object sender, KeyPressEventArgs e)
@@ -230,7 +230,7 @@ namespace YouTubeSchedule
             {
                 outputFolderToolStripMenuItem.Text = folderBrowserDialog.SelectedPath;
                 outputFolderToolStripMenuItem.SelectionStart = outputFolderToolStripMenuItem.TextLength;
-                SendKeys.Send("{ENTER}");
+                outputFolderToolStripMenuItem_KeyPress(sender, new KeyPressEventArgs('\r'));
             }
         }
         private void outputFolderToolStripMenuItem_KeyPress(object sender, KeyPressEventArgs e)
@@ -245,6 +245,22 @@ namespace YouTubeSchedule
                     Properties.Settings.Default.Save();
                 }
             }
+        }
+
+        private void menuTextBox_KeyUp(object sender, KeyEventArgs e)
+        {
+            // Under Mono the open menu takes Enter before a text box in it gets KeyPress, and only
+            // the KeyUp reaches the box; it is handed on as the Enter key press.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
+
+            KeyPressEventArgs enter = new KeyPressEventArgs('\r');
+            if (sender == inputFolderToolStripMenuItem) inputFolderToolStripMenuItem_KeyPress(sender, enter);
+            if (sender == outputFolderToolStripMenuItem) outputFolderToolStripMenuItem_KeyPress(sender, enter);
+            if (sender == numberFormatToolStripMenuItem) numberFormatToolStripMenuItem_KeyPress(sender, enter);
+            if (sender == startFromToolStripMenuItem) startFromToolStripMenuItem_KeyPress(sender, enter);
         }
         #endregion
 
