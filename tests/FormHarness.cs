@@ -104,10 +104,10 @@ namespace YouTubeSchedule.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Presses Enter in a menu text box.</summary>
+        /// <summary>Presses Enter in a menu text box: under Mono only its KeyUp reaches the box.</summary>
         public void Enter(String box)
         {
-            Call(box + "_KeyPress", Get<ToolStripTextBox>(box), new KeyPressEventArgs('\r'));
+            Call("menuTextBox_KeyUp", Get<ToolStripTextBox>(box), new KeyEventArgs(Keys.Enter));
         }
 
         /// <summary>
