@@ -22,6 +22,12 @@ namespace YouTubeSchedule.Tests
         private readonly String oldDir;
         private readonly Timer answerTimer = new Timer();
 
+        static FormHarness()
+        {
+            // Mono keeps user settings under XDG_DATA_HOME: the tests keep theirs apart from the user's.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "yts-settings"));
+        }
+
         public FormHarness(String videosDat = null, DialogResult reply = DialogResult.Yes, Action settings = null)
         {
             oldDir = Directory.GetCurrentDirectory();
@@ -107,7 +113,7 @@ namespace YouTubeSchedule.Tests
         /// <summary>Presses Enter in a menu text box: under Mono only its KeyUp reaches the box.</summary>
         public void Enter(String box)
         {
-            Call("menuTextBox_KeyUp", Get<ToolStripTextBox>(box), new KeyEventArgs(Keys.Enter));
+            typeof(ToolStripControlHost).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<ToolStripTextBox>(box), new object[] { new KeyEventArgs(Keys.Enter) });
         }
 
         /// <summary>

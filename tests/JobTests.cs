@@ -295,7 +295,7 @@ namespace YouTubeSchedule.Tests
 
                 ToolStripTextBox output = h.Get<ToolStripTextBox>("outputFolderToolStripMenuItem");
                 h.Get<FolderBrowserDialog>("folderBrowserDialog").SelectedPath = Path.GetTempPath();
-                h.Call("outputFolderToolStripMenuItem_DoubleClick", output.TextBox, EventArgs.Empty);
+                FormHarness.Invoke(output.TextBox, "OnDoubleClick", EventArgs.Empty);
                 Assert.Equal(System.Drawing.Color.Green, output.BackColor);
 
                 Properties.Settings.Default.Reload();
