@@ -92,7 +92,17 @@ namespace YouTubeSchedule
         public static string ErrorLocation; //Where's the error file?
         public static string ErrorFile; //What is the error file?
         public static string ErrorPath; //What is the complete path of the error file?
-        public static string LogFormat; //What is the format for the error logs?
+        public static string LogFormat //What is the format for the error logs? Built each time, so every entry carries its own time.
+        {
+            get
+            {
+                DateTime Now = DateTime.Now;
+                /*Format as follows:
+                 * Day/Month/Year Hour:Min:Second ==> [X] Error
+                */
+                return Now.ToShortDateString().ToString() + " " + DateTime.Now.ToLongTimeString().ToString() + " ==> ";
+            }
+        }
         public static string ErrorTime; //What's the error file time?
 
         /// <summary>
@@ -107,11 +117,6 @@ namespace YouTubeSchedule
             ErrorLocation = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase); //Where is the error file? Based on the executing assemblies' location.
             ErrorFile = "errors.log"; //Mkae a new error file!
             ErrorPath = ErrorLocation + "\\" + ErrorFile; //Sets the local path!
-            DateTime Now = DateTime.Now;
-            /*Format as follows:
-             * Day/Month/Year Hour:Min:Second ==> [X] Error
-            */
-            LogFormat = Now.ToShortDateString().ToString() + " " + DateTime.Now.ToLongTimeString().ToString() + " ==> ";
         }
         
         /// <summary>
@@ -321,22 +326,24 @@ namespace YouTubeSchedule
             using (XmlReader reader = XmlReader.Create(inputUrl))
             {
                 reader.MoveToContent();
-                while (reader.Read())
+                reader.Read();
+                while (!reader.EOF)
                 {
                     if (reader.NodeType == XmlNodeType.Element)
                     {
                         if (reader.Name == elementName)
                         {
                             // XNode.ReadFrom consumes the whole element and leaves the reader on
-                            // the node after it, so the following Read can step past a sibling;
-                            // matching elements that sit right next to each other may be skipped.
+                            // the node after it, so that node is looked at next without a Read.
                             XElement el = XNode.ReadFrom(reader) as XElement;
                             if (el != null)
                             {
                                 yield return el;
                             }
+                            continue;
                         }
                     }
+                    reader.Read();
                 }
             }
         }

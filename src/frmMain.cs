@@ -19,7 +19,7 @@ namespace YouTubeSchedule
         public static Boolean hasKeyPressed = false;
         public static string XMLLocation = "videos.dat";
         public static XmlWriterSettings writerSettings = new XmlWriterSettings();
-        char[] invalidFileCharacters = new char[] { '\\', '/', ':', '?', '<', '>', '|'};
+        char[] invalidFileCharacters = new char[] { '\\', '/', ':', '*', '?', '"', '<', '>', '|'};
         public static ErrorLogging.ErrorSeverityRating MinimumSeverity = ErrorLogging.ErrorSeverityRating.INFO;
 
         // Our Lists
@@ -130,7 +130,7 @@ namespace YouTubeSchedule
                 // NullReferenceException, which ends in the notFound branch.
                 Console.WriteLine("Selection: " + dayView.SelectedAppointment.Title);
                 query = VideoInfo
-                            .Where<YouTubeSchedule.VideoInfo>(f => f.Title.Equals(dayView.SelectedAppointment.Title));
+                            .Where<YouTubeSchedule.VideoInfo>(f => f.Title.Equals(dayView.SelectedAppointment.Title) && f.Time == dayView.SelectedAppointment.StartDate);
             }
             catch (InvalidOperationException ioe)
             {
@@ -149,8 +149,8 @@ namespace YouTubeSchedule
 
             if (!notFound)
             {
-                // Every entry with the same title is copied into the fields, so the last match is
-                // what stays shown.
+                // Every entry with the same title and time is copied into the fields, so the last
+                // match is what stays shown.
                 foreach (YouTubeSchedule.VideoInfo res in query)
                 {
                     Console.WriteLine(String.Format("{0}: {1} at {2} in {3} with {4} ({5})",
@@ -409,11 +409,11 @@ namespace YouTubeSchedule
             try
             {
                 // The appointment is matched by start time and the info entry by the title in the
-                // form. If either is missing, First throws and nothing is removed.
+                // form and that time. If either is missing, First throws and nothing is removed.
                 appIndex = Videos.Select((item, i) => new { Item = item, Index = i })
                                  .First(x => x.Item.StartDate == dayView.SelectedAppointment.StartDate).Index;
                 vidIndex = VideoInfo.Select((item, i) => new { Item = item, Index = i })
-                                    .First(x => x.Item.Title == txtVideoTitle.Text).Index;
+                                    .First(x => x.Item.Title == txtVideoTitle.Text && x.Item.Time == dayView.SelectedAppointment.StartDate).Index;
             }
             catch (Exception ex)
             {
@@ -508,14 +508,14 @@ namespace YouTubeSchedule
                     {
                         Console.WriteLine("VideoInfoIndex =>" + txtVideoUniqueID.Text);
                         // The entry is found by UniqueID, and the matching appointment is then
-                        // found by the title stored before the edit. The two lists are linked only
-                        // by title.
+                        // found by the title and time stored before the edit. The two lists are
+                        // linked only by title and time.
                         int VideoInfoIndex = this.VideoInfo.Select((item, i) => new { Item = item, Index = i })
                                                            .First(x => x.Item.UniqueID == UInt64.Parse(txtVideoUniqueID.Text)).Index;
 
                         Console.WriteLine("VideosIndex: " + this.VideoInfo[VideoInfoIndex].Title);
                         int VideosIndex = this.Videos.Select((item, i) => new { Item = item, Index = i })
-                                                     .First(x => x.Item.Title == this.VideoInfo[VideoInfoIndex].Title).Index;
+                                                     .First(x => x.Item.Title == this.VideoInfo[VideoInfoIndex].Title && x.Item.StartDate == this.VideoInfo[VideoInfoIndex].Time).Index;
 
                         String tmpTitle = txtVideoTitle.Text.Replace(invalidFileCharacters, "-");
                         String tmpTime = txtVideoTime.Text;
@@ -525,7 +525,7 @@ namespace YouTubeSchedule
 
                         Console.WriteLine(String.Format("{0} => {1}", VideoInfoIndex, VideosIndex));
                         // Title and time are written into both lists together so they stay matched
-                        // by title.
+                        // by title and time.
                         Videos[VideosIndex].Title = this.VideoInfo[VideoInfoIndex].Title = tmpTitle;
                         Videos[VideosIndex].StartDate = this.VideoInfo[VideoInfoIndex].Time = dayView.SelectionStart;
                         this.VideoInfo[VideoInfoIndex].Location = tmpLocation;
@@ -540,8 +540,10 @@ namespace YouTubeSchedule
 
                         dayView.Invalidate();
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        ErrorLogging.LogError("Error while trying to edit video: " + ex.ToString(), ErrorLogging.ErrorSeverityRating.INFO);
+                        MessageBox.Show("Invalid request.");
                         return;
                     }
                 }
@@ -622,7 +624,7 @@ namespace YouTubeSchedule
                 
                 // The title defaults to the file name without its extension, e.g. "clip.mp4" gives
                 // "clip".
-                txtVideoTitle.Text = fInfo.Name.Replace(fInfo.Extension, "");
+                txtVideoTitle.Text = Path.GetFileNameWithoutExtension(fInfo.Name);
                 txtVideoTime.Text = dayView.SelectionStart.ToString("dddd dd, MMMM yyyy, HH:mm");
                 txtVideoLocation.Text = openFileDialog.FileName;
                 toolTip.SetToolTip(txtVideoLocation, openFileDialog.FileName);
@@ -679,13 +681,13 @@ namespace YouTubeSchedule
                                         String tmpLocaction = videoLoc;
                                         String tmpExt = videoExt;
                                         // A missing or non-numeric UniqueID attribute makes this
-                                        // throw, and that is not caught as an XmlException either.
+                                        // throw, and that is handled like an XmlException.
                                         UInt64 tmpUniqueID = UInt64.Parse(videoUniqueID);
 
                                         videoApp.Title = videoInfo.Title = tmpTitle;
 
                                         // Parsing fails on any date text the current culture
-                                        // cannot read, and that error is not an XmlException.
+                                        // cannot read, and that error is handled the same way.
                                         videoApp.StartDate = videoInfo.Time = DateTime.Parse(videoTime);
                                         videoInfo.ID = UInt32.Parse(tmpID);
                                         videoInfo.Location = tmpLocaction;
@@ -710,7 +712,7 @@ namespace YouTubeSchedule
                         }
                         reader.Close();
                     }
-                    catch (XmlException xmle)
+                    catch (Exception xmle)
                     {
                         reader.Close();
 
@@ -833,10 +835,10 @@ namespace YouTubeSchedule
                     if (File.Exists(outStr) && WinAPI.ApproachB(outStr) == vi.UniqueID)
                     {
                         Console.WriteLine("SUCCESS! {0}: {1}", tmp, outStr);
-                        // The entry is looked up again by title, so titles have to be unique. With
-                        // two entries of the same title, the first one gets the new location.
+                        // The entry is looked up again as this very entry, so two entries of the
+                        // same title each get their own new location.
                         int VideoInfoIndex = this.VideoInfo.Select((item, i) => new { Item = item, Index = i })
-                                                           .First(x => x.Item.Title == vi.Title).Index;
+                                                           .First(x => x.Item == vi).Index;
 
                         this.VideoInfo[VideoInfoIndex].Location = outStr;
 

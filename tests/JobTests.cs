@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Calendar;
@@ -92,6 +94,14 @@ namespace YouTubeSchedule.Tests
                 h.FileToPick = clip;
                 h.ClickDayView(DateTime.Today.AddHours(3), 2);
                 Assert.Equal(clip, h.Get<TextBox>("txtVideoLocation").Text);
+
+                // The title drops only the last extension, and a name without one stays whole.
+                foreach (String name in new[] { "Intro", "Part.avi cut.avi" })
+                {
+                    h.FileToPick = FormHarness.MakeFile(name);
+                    h.ClickDayView(DateTime.Today.AddHours(5), 2);
+                    Assert.Equal(name.Replace("cut.avi", "cut"), h.Get<TextBox>("txtVideoTitle").Text);
+                }
             }
         }
 
@@ -107,7 +117,8 @@ namespace YouTubeSchedule.Tests
         public void ClickingVideoShowsItsFieldsAndEmptySlotOnlyTime()
         {
             String clip = FormHarness.MakeFile("clip.mkv");
-            using (FormHarness h = new FormHarness(FormHarness.Dat("Clip", DateTime.Today.AddHours(4), clip)))
+            // A second video of the same title must not take the clicked one's place.
+            using (FormHarness h = new FormHarness(FormHarness.Dat("Clip", DateTime.Today.AddHours(4), clip, "Clip", DateTime.Today.AddHours(2), FormHarness.MakeFile("clip2.mkv"))))
             {
                 h.ClickDayView(DateTime.Today.AddHours(4));
                 Assert.Equal("1", h.Get<TextBox>("txtVideoID").Text);
@@ -125,26 +136,29 @@ namespace YouTubeSchedule.Tests
         public void EditRenamesAndMovesVideo()
         {
             String dat = FormHarness.Dat("Clip", DateTime.Today.AddHours(4), FormHarness.MakeFile("clip.mp4"),
-                                         "Other", DateTime.Today.AddHours(1), FormHarness.MakeFile("other.mp4"));
+                                         "Other", DateTime.Today.AddHours(1), FormHarness.MakeFile("other.mp4"),
+                                         "Clip", DateTime.Today.AddHours(2), FormHarness.MakeFile("clip2.mp4"));
             using (FormHarness h = new FormHarness(dat))
             {
                 h.ClickDayView(DateTime.Today.AddHours(4));
-                h.Get<TextBox>("txtVideoTitle").Text = "Part 1/2: a|b";
+                h.Get<TextBox>("txtVideoTitle").Text = "Part 1/2: a|b *c\"d";
                 h.ClickDayView(DateTime.Today.AddHours(7));
                 h.Click("btnVideoSave");
 
                 VideoInfo vi = h.VideoInfo.Single(v => v.ID == 1);
-                Assert.Equal("Part 1-2- a-b", vi.Title);
+                Assert.Equal("Part 1-2- a-b -c-d", vi.Title);
                 Assert.Equal(DateTime.Today.AddHours(7), vi.Time);
                 Assert.Equal(DateTime.Today.AddHours(7), h.Shown().Single(a => a.Title == vi.Title).StartDate);
                 Assert.Equal("Other", h.VideoInfo.Single(v => v.ID == 2).Title);
+                Assert.Equal(DateTime.Today.AddHours(2), h.Shown().Single(a => a.Title == "Clip").StartDate);
             }
         }
 
         [Fact]
         public void DeleteRemovesSelectedVideoOrSaysInvalidRequest()
         {
-            String dat = FormHarness.Dat("Clip", DateTime.Today.AddHours(4), FormHarness.MakeFile("clip.mp4"),
+            String dat = FormHarness.Dat("Clip", DateTime.Today.AddHours(2), FormHarness.MakeFile("clip2.mp4"),
+                                         "Clip", DateTime.Today.AddHours(4), FormHarness.MakeFile("clip.mp4"),
                                          "Other", DateTime.Today.AddHours(1), FormHarness.MakeFile("other.mp4"));
             using (FormHarness h = new FormHarness(dat))
             {
@@ -152,10 +166,11 @@ namespace YouTubeSchedule.Tests
                 h.Click("btnVideoDelete");
                 Assert.Equal("Invalid request.", h.Messages.Single());
 
+                // The 04:00 video goes, not the 02:00 one of the same title.
                 h.ClickDayView(DateTime.Today.AddHours(4));
                 h.Click("btnVideoDelete");
-                Assert.Equal("Other", h.Shown().Single().Title);
-                Assert.Equal("Other", h.VideoInfo.Single().Title);
+                Assert.Equal(new[] { "Other", "Clip" }, h.Shown().Select(a => a.Title));
+                Assert.Equal(new uint[] { 1, 3 }, h.VideoInfo.Select(v => v.ID));
                 Assert.Equal("", h.Get<TextBox>("txtVideoTitle").Text);
             }
         }
@@ -259,7 +274,8 @@ namespace YouTubeSchedule.Tests
             String late = FormHarness.MakeFile("late.mp4");
             String early = FormHarness.MakeFile("early.avi");
             String output = Path.GetDirectoryName(FormHarness.MakeFile("x"));
-            String dat = FormHarness.Dat("Late", DateTime.Today.AddHours(9), late, "Early", DateTime.Today.AddHours(8), early);
+            String dat = FormHarness.Dat("Late", DateTime.Today.AddHours(9), late, "Early", DateTime.Today.AddHours(8), early,
+                                         "Late", DateTime.Today.AddHours(10), FormHarness.MakeFile("later.mp4"));
             using (FormHarness h = new FormHarness(dat))
             {
                 h.Click("btnVideoRename");
@@ -274,8 +290,8 @@ namespace YouTubeSchedule.Tests
                 Assert.False(File.Exists(early));
                 Assert.True(File.Exists(Path.Combine(output, "Ep 5 - Early.avi")));
                 Assert.True(File.Exists(Path.Combine(output, "Ep 6 - Late.mp4")));
-                XElement saved = XDocument.Load("videos.dat").Root.Elements("Video").Single(v => (String)v.Attribute("Title") == "Late");
-                Assert.Equal(output + "\\Ep 6 - Late.mp4", (String)saved.Attribute("Location"));
+                IEnumerable<XElement> saved = XDocument.Load("videos.dat").Root.Elements("Video").Where(v => (String)v.Attribute("Title") == "Late");
+                Assert.Equal(new[] { output + "\\Ep 6 - Late.mp4", output + "\\Ep 7 - Late.mp4" }, saved.Select(v => (String)v.Attribute("Location")));
             }
         }
 
@@ -351,6 +367,11 @@ namespace YouTubeSchedule.Tests
         {
             using (FormHarness h = new FormHarness())
             {
+                Thread.Sleep(1100);
+                ErrorLogging.LogError("later entry");
+                String[] lines = File.ReadAllLines("errors.log");
+                Assert.NotEqual(lines[1].Split('=')[0], lines.Last().Split('=')[0]);
+
                 long size = new FileInfo("errors.log").Length;
                 h.Click("checkLogFileSizeToolStripMenuItem");
                 Assert.Equal("Current log file size: \n" + (size / 1000).ToString("##,#.# kB") + " (" + size.ToString("##,# bytes") + ")", h.Messages.Last());
