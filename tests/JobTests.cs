@@ -96,12 +96,12 @@ namespace YouTubeSchedule.Tests
                 Assert.Equal(clip, h.Get<TextBox>("txtVideoLocation").Text);
 
                 // The title drops only the last extension, and a name without one stays whole.
-                foreach (String name in new[] { "Intro", "Part.avi cut.avi" })
-                {
-                    h.FileToPick = FormHarness.MakeFile(name);
-                    h.ClickDayView(DateTime.Today.AddHours(5), 2);
-                    Assert.Equal(name.Replace("cut.avi", "cut"), h.Get<TextBox>("txtVideoTitle").Text);
-                }
+                h.FileToPick = FormHarness.MakeFile("Intro");
+                h.ClickDayView(DateTime.Today.AddHours(5), 2);
+                Assert.Equal("Intro", h.Get<TextBox>("txtVideoTitle").Text);
+                h.FileToPick = FormHarness.MakeFile("Part.avi cut.avi");
+                h.ClickDayView(DateTime.Today.AddHours(6), 2);
+                Assert.Equal("Part.avi cut", h.Get<TextBox>("txtVideoTitle").Text);
             }
         }
 
