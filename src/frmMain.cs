@@ -342,7 +342,6 @@ namespace YouTubeSchedule
             FileInfo logFile = new FileInfo(ErrorLogging.ErrorFile);
             // Integer division by 1000, so 2500 bytes shows as 2 kB.
             long kB = logFile.Length / 1000;
-            long bytes = logFile.Length;
 
             MessageBox.Show("Current log file size: \n" + kB.ToString("##,#.# kB") + " (" + logFile.Length.ToString("##,# bytes") + ")", "Log File Size (on Disk)", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
@@ -466,9 +465,7 @@ namespace YouTubeSchedule
                     // Characters from invalidFileCharacters become '-', so "Part 1/2" turns into
                     // "Part 1-2".
                     String tmpTitle = txtVideoTitle.Text.Replace(invalidFileCharacters, "-");
-                    String tmpTime = txtVideoTime.Text;
-                    String tmpLocation = txtVideoLocation.Text.ToString();
-                    String tmpExt = txtVideoExt.Text;
+                    String tmpLocation = txtVideoLocation.Text;
                     UInt64 tmpUniqueID = UInt64.Parse(txtVideoUniqueID.Text);
 
                     videoNew.Title = videoInfoNew.Title = tmpTitle;
@@ -489,8 +486,6 @@ namespace YouTubeSchedule
 
                     // VideoInfo is kept in ID order after adding an entry.
                     VideoInfo.Sort((VideoInfo s1, VideoInfo s2) => s1.ID.CompareTo(s2.ID));
-
-                    Int32 realID = Int32.Parse((maxVal + 1).ToString());
 
                     dayView.Invalidate();
 
@@ -518,9 +513,7 @@ namespace YouTubeSchedule
                                                      .First(x => x.Item.Title == this.VideoInfo[VideoInfoIndex].Title && x.Item.StartDate == this.VideoInfo[VideoInfoIndex].Time).Index;
 
                         String tmpTitle = txtVideoTitle.Text.Replace(invalidFileCharacters, "-");
-                        String tmpTime = txtVideoTime.Text;
-                        String tmpLocation = txtVideoLocation.Text.ToString();
-                        String tmpExt = txtVideoExt.Text;
+                        String tmpLocation = txtVideoLocation.Text;
                         UInt64 tmpUniqueID = UInt64.Parse(txtVideoUniqueID.Text);
 
                         Console.WriteLine(String.Format("{0} => {1}", VideoInfoIndex, VideosIndex));
@@ -673,13 +666,10 @@ namespace YouTubeSchedule
                                         Appointment videoApp = new Appointment();
                                         YouTubeSchedule.VideoInfo videoInfo = new YouTubeSchedule.VideoInfo();
 
-                                        String tmpID = videoID;
                                         // Titles loaded from the file are cleaned the same way as
                                         // titles saved from the form, so each title stays usable
                                         // as a file name.
                                         String tmpTitle = videoTitle.Replace(this.invalidFileCharacters, "-");
-                                        String tmpLocaction = videoLoc;
-                                        String tmpExt = videoExt;
                                         // A missing or non-numeric UniqueID attribute makes this
                                         // throw, and that is handled like an XmlException.
                                         UInt64 tmpUniqueID = UInt64.Parse(videoUniqueID);
@@ -689,9 +679,9 @@ namespace YouTubeSchedule
                                         // Parsing fails on any date text the current culture
                                         // cannot read, and that error is handled the same way.
                                         videoApp.StartDate = videoInfo.Time = DateTime.Parse(videoTime);
-                                        videoInfo.ID = UInt32.Parse(tmpID);
-                                        videoInfo.Location = tmpLocaction;
-                                        videoInfo.Extension = tmpExt;
+                                        videoInfo.ID = UInt32.Parse(videoID);
+                                        videoInfo.Location = videoLoc;
+                                        videoInfo.Extension = videoExt;
                                         videoInfo.UniqueID = tmpUniqueID;
 
                                         // Each appointment is drawn as a fixed 30-minute block
@@ -712,7 +702,7 @@ namespace YouTubeSchedule
                         }
                         reader.Close();
                     }
-                    catch (Exception xmle)
+                    catch (Exception)
                     {
                         reader.Close();
 
@@ -835,12 +825,7 @@ namespace YouTubeSchedule
                     if (File.Exists(outStr) && WinAPI.ApproachB(outStr) == vi.UniqueID)
                     {
                         Console.WriteLine("SUCCESS! {0}: {1}", tmp, outStr);
-                        // The entry is looked up again as this very entry, so two entries of the
-                        // same title each get their own new location.
-                        int VideoInfoIndex = this.VideoInfo.Select((item, i) => new { Item = item, Index = i })
-                                                           .First(x => x.Item == vi).Index;
-
-                        this.VideoInfo[VideoInfoIndex].Location = outStr;
+                        vi.Location = outStr;
 
                         tally++;
                         counter++;
@@ -848,7 +833,7 @@ namespace YouTubeSchedule
                 }
                 else
                 {
-                    Console.WriteLine("Location and UniqueID are INVALID. {0} ({1})", WinAPI.ApproachB(vi.Location).ToString(), vi.UniqueID);
+                    Console.WriteLine("Location and UniqueID are INVALID. {0} ({1})", WinAPI.ApproachB(vi.Location), vi.UniqueID);
                 }
             } // End ForEach
             dayView.Invalidate();
