@@ -100,7 +100,7 @@ namespace YouTubeSchedule
                 /*Format as follows:
                  * Day/Month/Year Hour:Min:Second ==> [X] Error
                 */
-                return Now.ToShortDateString().ToString() + " " + DateTime.Now.ToLongTimeString().ToString() + " ==> ";
+                return Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + " ==> ";
             }
         }
         public static string ErrorTime; //What's the error file time?
@@ -280,7 +280,7 @@ namespace YouTubeSchedule
             {
                 // FileShare.ReadWrite lets the file be opened while another process still has it
                 // open for writing.
-                objectstream = (System.IO.FileStream)f.Open(FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                objectstream = f.Open(FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
             }
             catch (Exception ex)
