@@ -11,7 +11,7 @@ using Xunit;
 
 namespace YouTubeSchedule.Tests
 {
-    /// <summary>One test a job of ../shared/JOBS.md, driven through frmMain's controls.</summary>
+    /// <summary>One test a task of the main window, driven through frmMain's controls.</summary>
     public class JobTests
     {
         [Fact]

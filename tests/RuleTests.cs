@@ -6,7 +6,7 @@ using Xunit;
 
 namespace YouTubeSchedule.Tests
 {
-    /// <summary>The rules the jobs rest on.</summary>
+    /// <summary>The rules that adding videos, renaming them and logging rest on.</summary>
     public class RuleTests
     {
         [Fact]
